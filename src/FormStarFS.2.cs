@@ -604,7 +604,7 @@ ORDER BY START_NO, CLUBNAME, LASTNAME, FIRSTNAME";
         /// when it exists. A null element or a missing child gives defaultValue. A child that is
         /// present but empty gives an empty string, not the default.
         /// </summary>
-        private static string GetXMLElement(XmlElement element, string ChildElement, string defaultValue)
+        private static string GetXMLElement(XmlElement element, string ChildElement, string defaultValue = "")
         {
             string returnVal = defaultValue;
             if (element != null)
@@ -621,7 +621,7 @@ ORDER BY START_NO, CLUBNAME, LASTNAME, FIRSTNAME";
         /// A null element or a missing child gives defaultValue. A missing attribute on an existing
         /// element gives an empty string from GetAttribute, not the default.
         /// </summary>
-        private static string GetXMLElementAttribute(XmlElement element, string ChildElement, string Attribute, string defaultValue)
+        private static string GetXMLElementAttribute(XmlElement element, string ChildElement, string Attribute, string defaultValue = "")
         {
             string returnVal = defaultValue;
             if (element != null)

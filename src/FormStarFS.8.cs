@@ -181,7 +181,7 @@ namespace StarFS
 
             // The using block disposes the client even when the upload throws and Disconnect is
             // skipped.
-            using (var client = new FtpClient(StarFS.Properties.Settings.Default.FTPServer, StarFS.Properties.Settings.Default.FTPUsername, StarFS.Properties.Settings.Default.FTPPassword, StarFS.Properties.Settings.Default.FTPPort))
+            using (var client = new FtpClient(Settings.FTPServer, Settings.FTPUsername, Settings.FTPPassword, Settings.FTPPort))
             {
                 try
                 {
@@ -226,7 +226,7 @@ namespace StarFS
             Logger.Trace("LokalWebbsidaToolStripMenuItem_Click");
 
             // An empty setting means the html folder next to the database file.
-            string s = Properties.Settings.Default.Folder_HTML;
+            string s = Settings.Folder_HTML;
             if (s == String.Empty)
             {
                 s = Path.GetDirectoryName(dbFilename) + @"\html";

@@ -448,7 +448,7 @@ namespace StarFS
         /// A NULL column returns defaultValue. Any other value is read directly, so a column of a
         /// different type can still throw.
         /// </summary>
-        public static int DBGetInt(SQLiteDataReader reader, int column, int defaultValue)
+        public static int DBGetInt(SQLiteDataReader reader, int column, int defaultValue = 0)
         {
             if (reader.IsDBNull(column))
                 return defaultValue; //If column in database is NULL -> fallback to default value
@@ -458,19 +458,19 @@ namespace StarFS
         /// <summary>
         /// An unknown column name throws from GetOrdinal.
         /// </summary>
-        public static int DBGetInt(SQLiteDataReader reader, string columnname, int defaultValue)
+        public static int DBGetInt(SQLiteDataReader reader, string columnname, int defaultValue = 0)
         {
             int i = reader.GetOrdinal(columnname);
             return DBGetInt(reader, i, defaultValue);
         }
-        public static string DBGetString(SQLiteDataReader reader, int column, string defaultValue)
+        public static string DBGetString(SQLiteDataReader reader, int column, string defaultValue = "")
         {
             if (reader.IsDBNull(column))
                 return defaultValue; //If column in database is NULL -> fallback to default value
             else
                 return reader.GetString(column);
         }
-        public static string DBGetString(SQLiteDataReader reader, string columnname, string defaultValue)
+        public static string DBGetString(SQLiteDataReader reader, string columnname, string defaultValue = "")
         {
             int i = reader.GetOrdinal(columnname);
             return DBGetString(reader, i, defaultValue);

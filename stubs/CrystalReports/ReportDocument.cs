@@ -1,0 +1,131 @@
+// Stand-in for the Crystal Reports runtime, which these machines cannot have. It holds only the
+// members that StarFS calls. A report here is its title, its parameter values and the rows of each
+// bound table, as plain text; a parameter with a value keeps only the rows of a bound table whose
+// matching column (CategoryId: CATEGORY_ID) holds it. Printing writes the same text to standard
+// output, the printer being a device.
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Text;
+using System.Text.RegularExpressions;
+using CrystalDecisions.Shared;
+
+namespace CrystalDecisions.CrystalReports.Engine
+{
+    public class ReportDocument : IDisposable
+    {
+        public Database Database { get; } = new Database();
+
+        public List<ReportDocument> Subreports { get; } = new List<ReportDocument>();
+
+        public ParameterFields ParameterFields { get; } = new ParameterFields();
+
+        public SummaryInfo SummaryInfo { get; } = new SummaryInfo();
+
+        public void SetParameterValue(string name, object value)
+        {
+            ParameterField field = ParameterFields[name];
+            field.CurrentValues.Value = value;
+            field.CurrentValues.IsNoValue = false;
+            field.HasCurrentValue = true;
+        }
+
+        public void PrintToPrinter(int nCopies, bool collated, int startPageN, int endPageN)
+        {
+            for (int i = 0; i < nCopies; i++)
+                Console.Out.Write(ToText());
+            Console.Out.Flush();
+        }
+
+        public void Close()
+        {
+        }
+
+        public void Dispose()
+        {
+            Close();
+        }
+
+        /// <summary>The report as text: title, parameter values and the rows it keeps of each table.</summary>
+        public string ToText()
+        {
+            var text = new StringBuilder();
+            text.AppendLine(SummaryInfo.ReportTitle);
+            var values = ParameterFields.Where(f => f.HasCurrentValue && !f.CurrentValues.IsNoValue).ToList();
+            foreach (ParameterField field in ParameterFields)
+                text.AppendLine(field.Name + ": " + (values.Contains(field) ? Convert.ToString(field.CurrentValues.Value) : "(alla)"));
+            foreach (ReportDocument report in new[] { this }.Concat(Subreports))
+            {
+                foreach (Table table in report.Database.Tables.Where(t => t.DataSource != null))
+                {
+                    text.AppendLine();
+                    text.AppendLine("[" + table.Name + "]");
+                    DataColumnCollection columns = table.DataSource.Columns;
+                    text.AppendLine(string.Join(" | ", columns.Cast<DataColumn>().Select(c => c.ColumnName)));
+                    foreach (DataRow row in table.DataSource.Rows)
+                    {
+                        bool kept = values.All(f =>
+                        {
+                            // CategoryId names the column CATEGORY_ID.
+                            string column = Regex.Replace(f.Name, "(?<=[a-z])(?=[A-Z])", "_").ToUpperInvariant();
+                            return !columns.Contains(column) || Convert.ToString(row[column]) == Convert.ToString(f.CurrentValues.Value);
+                        });
+                        if (kept)
+                            text.AppendLine(string.Join(" | ", row.ItemArray.Select(v => Convert.ToString(v))));
+                    }
+                }
+            }
+            return text.ToString();
+        }
+    }
+
+    public class ReportClass : ReportDocument
+    {
+    }
+
+    public class SummaryInfo
+    {
+        public string ReportTitle { get; set; }
+    }
+
+    public class Database
+    {
+        public Tables Tables { get; } = new Tables();
+    }
+
+    public class Tables : IEnumerable<Table>
+    {
+        private readonly List<Table> tables = new List<Table>();
+
+        public Table this[string name]
+        {
+            get
+            {
+                Table table = tables.FirstOrDefault(t => t.Name == name);
+                if (table == null)
+                {
+                    table = new Table { Name = name };
+                    tables.Add(table);
+                }
+                return table;
+            }
+        }
+
+        public IEnumerator<Table> GetEnumerator() => tables.GetEnumerator();
+
+        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => GetEnumerator();
+    }
+
+    public class Table
+    {
+        public string Name { get; set; }
+
+        public DataTable DataSource { get; private set; }
+
+        public void SetDataSource(DataTable dataTable)
+        {
+            DataSource = dataTable;
+        }
+    }
+}
