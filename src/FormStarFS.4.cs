@@ -13,7 +13,7 @@ namespace StarFS
                 dynamic wizardRoot = JObject.Parse(System.IO.File.ReadAllText(Filename));
                 // Only files flagged as star competitions are accepted; anything else is rejected
                 // before the database is touched.
-                if (!wizardRoot.IsStarComp) throw new NotSupportedException("Den sparade filen är inte för en stjärntävling");
+                if (!(bool)wizardRoot.IsStarComp) throw new NotSupportedException("Den sparade filen är inte för en stjärntävling");
                 // Every write below runs in this transaction. Any exception before Commit,
                 // including one from the final checks, leaves nothing committed, and disposing the
                 // transaction rolls the import back.
