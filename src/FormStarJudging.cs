@@ -553,7 +553,7 @@ namespace StarFS
 			Logger.Trace("BtnSpara_Click");
 			if(StoreJudgement())
 			{
-				Close();
+				DialogResult = DialogResult.OK;
 			}
 		}
 		private void BtnPreviousSkater_Click(object sender, EventArgs e)

@@ -126,18 +126,27 @@ INSERT INTO TEXT_PRACTICE VALUES
     ('Isdans', 5, 'Öva på djupare skär'),
     ('Isdans', 6, 'Öva på att böja knäna');
 
+-- The judging form has six element rows and four presentation rows, and every row is scored.
 INSERT INTO ELEMENT VALUES
     ('Singel', 1, 'Hopp'),
     ('Singel', 2, 'Hoppkombination'),
     ('Singel', 3, 'Piruett'),
-    ('Singel', 4, 'Stegserie'),
+    ('Singel', 4, 'Piruettkombination'),
+    ('Singel', 5, 'Stegserie'),
+    ('Singel', 6, 'Spiral'),
     ('Isdans', 1, 'Mönsterdans'),
-    ('Isdans', 2, 'Stegserie');
+    ('Isdans', 2, 'Stegserie'),
+    ('Isdans', 3, 'Twizzlar'),
+    ('Isdans', 4, 'Piruett'),
+    ('Isdans', 5, 'Lyft'),
+    ('Isdans', 6, 'Koreografi');
 
 INSERT INTO PRESENTATION VALUES
     ('Singel', 1, 'Skridskoåkning'),
     ('Singel', 2, 'Framförande'),
-    ('Singel', 3, 'Tolkning av musiken'),
+    ('Singel', 3, 'Koreografi'),
+    ('Singel', 4, 'Tolkning av musiken'),
     ('Isdans', 1, 'Skridskoåkning'),
     ('Isdans', 2, 'Framförande'),
-    ('Isdans', 3, 'Tolkning av musiken');
+    ('Isdans', 3, 'Koreografi'),
+    ('Isdans', 4, 'Tolkning av musiken');

@@ -55,19 +55,23 @@ namespace StarFS.Tests
                 }
                 else
                 {
-                    // A handler is taken off the list before it runs, since its own message boxes
-                    // come back here.
+                    // A handler is taken off the list and runs from the form's message queue,
+                    // outside this tick, so that the timer answers its own message boxes.
                     Func<Form, Action> handler = handlers.FirstOrDefault(h => h(form) != null);
                     if (handler != null)
                     {
                         handlers.Remove(handler);
-                        try { handler(form)(); }
-                        catch (Exception e)
+                        Action action = handler(form);
+                        form.BeginInvoke((Action)(() =>
                         {
-                            handlerError = e;
-                            Answers.Enqueue(DialogResult.Yes);
-                            form.Close();
-                        }
+                            try { action(); }
+                            catch (Exception e)
+                            {
+                                handlerError = e;
+                                Answers.Enqueue(DialogResult.Yes);
+                                form.Close();
+                            }
+                        }));
                     }
                 }
             }
@@ -122,7 +126,7 @@ namespace StarFS.Tests
                     catch (Exception e) { error = e; }
                     finally { done.Set(); }
                 });
-                if (!done.Wait(TimeSpan.FromMinutes(2)))
+                if (!done.Wait(TimeSpan.FromSeconds(60)))
                     throw new TimeoutException("The UI did not answer: " + string.Join(" | ", Messages)
                         + " | open: " + string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + (f.Modal ? " modal" : ""))));
             }
