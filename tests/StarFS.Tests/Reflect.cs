@@ -7,8 +7,13 @@ namespace StarFS.Tests
     {
         private const BindingFlags Flags = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static;
 
-        public static T Get<T>(this object target, string name) =>
-            (T)target.GetType().GetField(name, Flags).GetValue(target);
+        public static T Get<T>(this object target, string name)
+        {
+            System.Type type = target.GetType();
+            while (type.GetField(name, Flags) == null)
+                type = type.BaseType;
+            return (T)type.GetField(name, Flags).GetValue(target);
+        }
 
         public static object Call(this object target, string name, params object[] args) =>
             target.GetType().GetMethod(name, Flags).Invoke(target, args);
