@@ -91,7 +91,7 @@ namespace StarFS
 					string startTime = row["Starttid"].ToString().Trim();
 					cmd.Parameters.Clear();
 					cmd.Parameters.AddWithValue("$CategoryId", row["CATEGORY_ID"]);
-					cmd.Parameters.AddWithValue("$StartTime", startTime == string.Empty ? (object)DBNull.Value : FormStarFS.DateTimeTrim(startTime).ToString("yyyy-MM-dd HH:mm"));
+					cmd.Parameters.AddWithValue("$StartTime", startTime == string.Empty ? (object)DBNull.Value : FormStarFS.DateTimeTrim(startTime).ToString("yyyy-MM-dd HH:mm:ss"));
 					cmd.Parameters.AddWithValue("$WarmupGroupSize", FormStarFS.IntTrim(row["Gruppstorlek"].ToString()));
 					cmd.Parameters.AddWithValue("$WarmupTime", TimeOrNull(row, "Uppvärmning", "mm:ss"));
 					cmd.Parameters.AddWithValue("$ProgramTime", TimeOrNull(row, "Programtid", "mm:ss"));

@@ -27,7 +27,6 @@ namespace StarFS
 			// 
 			this.dgvParticipants.AllowUserToDeleteRows = false;
 			this.dgvParticipants.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
-			this.dgvParticipants.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
 			this.dgvParticipants.Location = new System.Drawing.Point(12, 47);
 			this.dgvParticipants.MultiSelect = false;
 			this.dgvParticipants.Name = "dgvParticipants";
