@@ -33,10 +33,10 @@ namespace StarFS
 			{
 				adapter.Fill(categories);
 			}
+			categories.Columns["CATEGORY_ID"].ColumnMapping = MappingType.Hidden;
+			categories.Columns["Klass"].ReadOnly = true;
+			categories.Columns["Disciplin"].ReadOnly = true;
 			dgvCategories.DataSource = categories;
-			dgvCategories.Columns["CATEGORY_ID"].Visible = false;
-			dgvCategories.Columns["Klass"].ReadOnly = true;
-			dgvCategories.Columns["Disciplin"].ReadOnly = true;
 		}
 
 		private int SelectedCategoryId()

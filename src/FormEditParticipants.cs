@@ -59,9 +59,9 @@ namespace StarFS
 			adapter.SelectCommand.Parameters["$CategoryId"].Value = categoryId;
 			adapter.Fill(participants);
 			participants.Columns["CATEGORY_ID"].DefaultValue = categoryId;
+			participants.Columns["PARTICIPANT_ID"].ColumnMapping = MappingType.Hidden;
+			participants.Columns["CATEGORY_ID"].ColumnMapping = MappingType.Hidden;
 			dgvParticipants.DataSource = participants;
-			dgvParticipants.Columns["PARTICIPANT_ID"].Visible = false;
-			dgvParticipants.Columns["CATEGORY_ID"].Visible = false;
 			// The placeholder "-- VÄLJ KLASS --" has no skaters to add to.
 			dgvParticipants.AllowUserToAddRows = categoryId > 0;
 		}

@@ -16,6 +16,7 @@ namespace CrystalDecisions.Windows.Forms
             ReadOnly = true;
             WordWrap = false;
             ScrollBars = ScrollBars.Both;
+            TabStop = false;
             Font = new Font(FontFamily.GenericMonospace, 9F);
         }
 
