@@ -15,8 +15,9 @@ namespace StarFS.Tests
             return (T)type.GetField(name, Flags).GetValue(target);
         }
 
+        /// <summary>Calls a method of the object, or a static one of the type given as target.</summary>
         public static object Call(this object target, string name, params object[] args) =>
-            target.GetType().GetMethod(name, Flags).Invoke(target, args);
+            target is System.Type type ? type.GetMethod(name, Flags).Invoke(null, args) : target.GetType().GetMethod(name, Flags).Invoke(target, args);
 
         /// <summary>Calls a menu or button handler as its Click event does.</summary>
         public static void Fire(this object target, string handler) =>

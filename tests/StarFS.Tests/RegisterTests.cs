@@ -9,10 +9,10 @@ namespace StarFS.Tests
 {
     public class RegisterTests
     {
-        private static void EditClasses(Competition c, Action<FormEditCategories, DataTable> edit)
+        private static void EditClasses(Competition c, string handler, Action<FormEditCategories, DataTable> edit)
         {
             Ui.OnShown<FormEditCategories>(f => edit(f, f.Get<DataTable>("categories")));
-            Ui.Run(() => c.Form.Fire("KlassToolStripMenuItem_Click"));
+            Ui.Run(() => c.Form.Fire(handler));
         }
 
         [Fact]
@@ -25,7 +25,9 @@ namespace StarFS.Tests
                 c.Choose("Stjärna 1");
                 Assert.Equal(Color.Red, c.Form.Get<TextBox>("tbJudges").BackColor);
 
-                EditClasses(c, (f, classes) =>
+                // Judging a class without judges offers the class register.
+                Ui.Answers.Enqueue(DialogResult.Yes);
+                EditClasses(c, "ListViewParticipants_ItemActivate", (f, classes) =>
                 {
                     DataRow row = classes.Select("CATEGORY_ID=1").Single();
                     row["Starttid"] = "2026-12-19 09:00";
@@ -37,6 +39,7 @@ namespace StarFS.Tests
                     f.Fire("BtnStartNo_Click");
                     f.Fire("BtnSpara_Click");
                 });
+                Assert.StartsWith("Bedömare saknas!: Bedömare saknas för klassen", Ui.Messages[1]);
                 Assert.Contains("Startnummer skapade: Startnummer skapat för 3 deltagare", Ui.Messages);
                 Assert.Equal("2026-12-19 09:00:00|2|04:00|Cilla Dahl|Piteå KK",
                     c.Scalar("SELECT START_TIME || '|' || WARMUP_GROUP_SIZE || '|' || WARMUP_TIME || '|' || JUDGE_1_NAME || '|' || JUDGE_2_CLUB FROM CATEGORY WHERE CATEGORY_ID=1"));
@@ -57,7 +60,7 @@ namespace StarFS.Tests
             using (var c = new Competition())
             {
                 c.ImportIndTA();
-                EditClasses(c, (f, classes) =>
+                EditClasses(c, "KlassToolStripMenuItem_Click", (f, classes) =>
                 {
                     DataRow row = classes.Select("CATEGORY_ID=1").Single();
                     row["Starttid"] = "i morgon";
@@ -81,7 +84,7 @@ namespace StarFS.Tests
             using (var c = new Competition())
             {
                 c.ImportIndTA();
-                EditClasses(c, (f, classes) =>
+                EditClasses(c, "KlassToolStripMenuItem_Click", (f, classes) =>
                 {
                     var grid = f.Get<DataGridView>("dgvCategories");
                     grid.CurrentCell = grid.Rows[classes.Rows.IndexOf(classes.Select("CATEGORY_ID=3").Single())].Cells["Klass"];
@@ -117,6 +120,9 @@ namespace StarFS.Tests
                     skaters.Select("Förnamn='Maja'").Single()["Musik"] = "Samba";
                     var grid = f.Get<DataGridView>("dgvParticipants");
                     grid.CurrentCell = grid.Rows[skaters.Rows.IndexOf(skaters.Select("Förnamn='Olle'").Single())].Cells["Förnamn"];
+                    // A skater is deleted only after a yes.
+                    f.Fire("BtnDelete_Click");
+                    Assert.Equal(DataRowState.Unchanged, skaters.Select("Förnamn='Olle'").Single().RowState);
                     Ui.Answers.Enqueue(DialogResult.Yes);
                     f.Fire("BtnDelete_Click");
                     f.Fire("BtnSpara_Click");

@@ -56,10 +56,12 @@ namespace StarFS.Tests
                 c.ImportWizard();
                 c.Execute("UPDATE PARTICIPANT SET PRESENTATIONSCORE='231', GOOD='Bra skär' WHERE START_NO=1 AND CATEGORY_ID=2");
                 c.Choose("Stjärna 2");
+                var menu = new System.ComponentModel.CancelEventArgs();
                 Ui.Run(() =>
                 {
                     c.StartList.SelectedItems.Clear();
                     c.StartList.Items[0].Selected = true;
+                    c.Form.Call("ContextMenuStripParticipant_Opening", null, menu);
                     // A judged skater is withdrawn only after a yes.
                     c.Form.Fire("ToolStripMenuParticipantWithdrawn_Click");
                     Ui.Answers.Enqueue(DialogResult.Yes);
@@ -68,6 +70,12 @@ namespace StarFS.Tests
                 Assert.Equal("1||", c.Scalar("SELECT WITHDRAWN || '|' || IFNULL(PRESENTATIONSCORE,'') || '|' || IFNULL(GOOD,'') FROM PARTICIPANT WHERE START_NO=1 AND CATEGORY_ID=2"));
                 Assert.Equal(2, c.StartList.Items[0].StateImageIndex);
                 Assert.True(c.StartList.Items[0].Font.Strikeout);
+
+                Assert.False(menu.Cancel);
+                Assert.True(c.Form.Get<ToolStripMenuItem>("toolStripMenuParticipantWithdrawn").Enabled);
+                Ui.Run(() => c.Form.Call("ContextMenuStripParticipant_Opening", null, menu));
+                Assert.True(c.Form.Get<ToolStripMenuItem>("toolStripMenuParticipantNotWithdrawn").Enabled);
+                Assert.False(c.Form.Get<ToolStripMenuItem>("toolStripMenuParticipantWithdrawn").Enabled);
 
                 Ui.Run(() => c.Form.Fire("ToolStripMenuParticipantNotWithdrawn_Click"));
                 Assert.Equal(System.DBNull.Value, c.Scalar("SELECT WITHDRAWN FROM PARTICIPANT WHERE START_NO=1 AND CATEGORY_ID=2"));
