@@ -4,33 +4,41 @@ using System.Linq;
 
 namespace CrystalDecisions.Shared
 {
-    public class ParameterFields : IEnumerable<ParameterField>
+    /// <summary>Items looked up by name; one is added the first time its name is asked for.</summary>
+    public class NamedItems<T> : IEnumerable<T> where T : NamedItem, new()
     {
-        private readonly List<ParameterField> fields = new List<ParameterField>();
+        private readonly List<T> items = new List<T>();
 
-        public ParameterField this[string name]
+        public T this[string name]
         {
             get
             {
-                ParameterField field = fields.FirstOrDefault(f => f.Name == name);
-                if (field == null)
+                T item = items.FirstOrDefault(i => i.Name == name);
+                if (item == null)
                 {
-                    field = new ParameterField { Name = name };
-                    fields.Add(field);
+                    item = new T { Name = name };
+                    items.Add(item);
                 }
-                return field;
+                return item;
             }
         }
 
-        public IEnumerator<ParameterField> GetEnumerator() => fields.GetEnumerator();
+        public IEnumerator<T> GetEnumerator() => items.GetEnumerator();
 
         System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => GetEnumerator();
     }
 
-    public class ParameterField
+    public class NamedItem
     {
         public string Name { get; set; }
+    }
 
+    public class ParameterFields : NamedItems<ParameterField>
+    {
+    }
+
+    public class ParameterField : NamedItem
+    {
         public ParameterValues CurrentValues { get; } = new ParameterValues();
 
         public bool HasCurrentValue { get; set; }

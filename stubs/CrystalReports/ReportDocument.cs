@@ -94,33 +94,12 @@ namespace CrystalDecisions.CrystalReports.Engine
         public Tables Tables { get; } = new Tables();
     }
 
-    public class Tables : IEnumerable<Table>
+    public class Tables : NamedItems<Table>
     {
-        private readonly List<Table> tables = new List<Table>();
-
-        public Table this[string name]
-        {
-            get
-            {
-                Table table = tables.FirstOrDefault(t => t.Name == name);
-                if (table == null)
-                {
-                    table = new Table { Name = name };
-                    tables.Add(table);
-                }
-                return table;
-            }
-        }
-
-        public IEnumerator<Table> GetEnumerator() => tables.GetEnumerator();
-
-        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => GetEnumerator();
     }
 
-    public class Table
+    public class Table : NamedItem
     {
-        public string Name { get; set; }
-
         public DataTable DataSource { get; private set; }
 
         public void SetDataSource(DataTable dataTable)
