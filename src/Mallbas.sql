@@ -1,6 +1,7 @@
 -- The template competition database (resource Mallbas): the build runs this script with sqlite3.
 -- Values that the program reads with GetString are TEXT (dates yyyy-MM-dd, start times
--- yyyy-MM-dd HH:mm, times mm:ss, scores as digit strings); values read with GetInt32 are INTEGER.
+-- yyyy-MM-dd HH:mm:ss as the imports store them, times mm:ss, scores as digit strings); values read
+-- with GetInt32 are INTEGER.
 
 CREATE TABLE EVENT (
     EVENT_ID INTEGER PRIMARY KEY,
