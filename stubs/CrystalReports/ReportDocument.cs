@@ -55,6 +55,12 @@ namespace CrystalDecisions.CrystalReports.Engine
             var values = ParameterFields.Where(f => f.HasCurrentValue && !f.CurrentValues.IsNoValue).ToList();
             foreach (ParameterField field in ParameterFields)
                 text.AppendLine(field.Name + ": " + (values.Contains(field) ? Convert.ToString(field.CurrentValues.Value) : "(alla)"));
+            // CategoryId names the column CATEGORY_ID.
+            var filters = values.Select(f => new
+            {
+                Column = Regex.Replace(f.Name, "(?<=[a-z])(?=[A-Z])", "_").ToUpperInvariant(),
+                Value = Convert.ToString(f.CurrentValues.Value)
+            }).ToList();
             foreach (ReportDocument report in new[] { this }.Concat(Subreports))
             {
                 foreach (Table table in report.Database.Tables.Where(t => t.DataSource != null))
@@ -65,13 +71,7 @@ namespace CrystalDecisions.CrystalReports.Engine
                     text.AppendLine(string.Join(" | ", columns.Cast<DataColumn>().Select(c => c.ColumnName)));
                     foreach (DataRow row in table.DataSource.Rows)
                     {
-                        bool kept = values.All(f =>
-                        {
-                            // CategoryId names the column CATEGORY_ID.
-                            string column = Regex.Replace(f.Name, "(?<=[a-z])(?=[A-Z])", "_").ToUpperInvariant();
-                            return !columns.Contains(column) || Convert.ToString(row[column]) == Convert.ToString(f.CurrentValues.Value);
-                        });
-                        if (kept)
+                        if (filters.All(f => !columns.Contains(f.Column) || Convert.ToString(row[f.Column]) == f.Value))
                             text.AppendLine(string.Join(" | ", row.ItemArray.Select(v => Convert.ToString(v))));
                     }
                 }
