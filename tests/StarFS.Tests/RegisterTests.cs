@@ -110,21 +110,27 @@ namespace StarFS.Tests
                 Ui.OnShown<FormEditParticipants>(f =>
                 {
                     Assert.Equal("Stjärna 2  - 3 deltagare", f.Get<ComboBox>("comboBoxCategory").SelectedItem.ToString());
-                    var skaters = f.Get<DataTable>("participants");
-                    DataRow added = skaters.NewRow();
-                    added["Nr"] = 4;
-                    added["Förnamn"] = "Ulla";
-                    added["Efternamn"] = "Vik";
-                    added["Klubb"] = "Piteå KK";
-                    skaters.Rows.Add(added);
-                    skaters.Select("Förnamn='Maja'").Single()["Musik"] = "Samba";
                     var grid = f.Get<DataGridView>("dgvParticipants");
-                    grid.CurrentCell = grid.Rows[skaters.Rows.IndexOf(skaters.Select("Förnamn='Olle'").Single())].Cells["Förnamn"];
+                    DataGridViewRow Skater(string name) => grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["Förnamn"].Value == name);
+                    // A new skater is typed into the new row, cell by cell.
+                    int typed = grid.NewRowIndex;
+                    foreach (var cell in new[] { ("Nr", "4"), ("Förnamn", "Ulla"), ("Efternamn", "Vik"), ("Klubb", "Piteå KK") })
+                    {
+                        grid.CurrentCell = grid.Rows[typed].Cells[cell.Item1];
+                        grid.BeginEdit(true);
+                        grid.EditingControl.Text = cell.Item2;
+                        grid.EndEdit();
+                    }
+                    grid.CurrentCell = grid.Rows[typed].Cells["Musik"];
+                    Skater("Maja").Cells["Musik"].Value = "Samba";
+                    grid.CurrentCell = Skater("Olle").Cells["Förnamn"];
                     // A skater is deleted only after a yes.
                     f.Fire("BtnDelete_Click");
-                    Assert.Equal(DataRowState.Unchanged, skaters.Select("Förnamn='Olle'").Single().RowState);
+                    Assert.NotNull(Skater("Olle"));
                     Ui.Answers.Enqueue(DialogResult.Yes);
                     f.Fire("BtnDelete_Click");
+                    // Saving with the new row current stores no empty skater.
+                    grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells["Nr"];
                     f.Fire("BtnSpara_Click");
                 });
                 Ui.Run(() => c.Form.Fire("DeltagareToolStripMenuItem_Click"));
@@ -132,7 +138,8 @@ namespace StarFS.Tests
                 Assert.Equal("Stjärna 2  - 3 deltagare", c.Classes.SelectedItem.ToString());
                 Assert.Equal(new[] { "1 Rut Sten Tango", "2 Maja Nord Samba", "4 Ulla Vik " },
                     c.StartList.Items.Cast<ListViewItem>().Select(i => i.Text + " " + i.SubItems[1].Text + " " + i.SubItems[3].Text));
-                Assert.Equal(2L, c.Scalar("SELECT CATEGORY_ID FROM PARTICIPANT WHERE FIRSTNAME='Ulla'"));
+                Assert.Equal("2|4|Vik|Piteå KK", c.Scalar("SELECT CATEGORY_ID || '|' || START_NO || '|' || LASTNAME || '|' || CLUBNAME FROM PARTICIPANT WHERE FIRSTNAME='Ulla'"));
+                Assert.Equal(0L, c.Scalar("SELECT COUNT(*) FROM PARTICIPANT WHERE FIRSTNAME IS NULL"));
             }
         }
     }
