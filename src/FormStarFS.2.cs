@@ -382,7 +382,7 @@ ORDER BY START_TIME";
                                 // START_TIME.
                                 if (StartTime == StartFirstWarmupGroup)
                                     StartOfCategory = StartOfCategory.AddSeconds(
-                                         (WarmupTime.Hour * 24 * 60)
+                                         (WarmupTime.Hour * 60 * 60)
                                         + (WarmupTime.Minute * 60)
                                         + WarmupTime.Second + 30);
 
@@ -472,18 +472,20 @@ ORDER BY START_NO, CLUBNAME, LASTNAME, FIRSTNAME";
                                             // Lägg på spolning om så skall ske för aktuell uppvärmningsrunda
                                             if (Array.Exists(strResurfaceWarmupgroups.Split(';'), element => element == oldWarmupGroup.ToString()))
                                                 StartOfCategory = StartOfCategory.AddSeconds(
-                                                    (ResurfaceTime.Hour * 24 * 60)
+                                                    (ResurfaceTime.Hour * 60 * 60)
                                                     + (ResurfaceTime.Minute * 60)
                                                     + ResurfaceTime.Second);
 
                                             // Lägg på pauser för pausomgång
+                                            // BREAK_TIME is the clock time the break ends, on the
+                                            // class's own day.
                                             if (BreakAtWarmupgroup == oldWarmupGroup)
-                                                StartOfCategory = BreakTime;
+                                                StartOfCategory = StartOfCategory.Date + BreakTime.TimeOfDay;
 
                                             // Each new group gets its own warm-up plus a 30 second
                                             // margin before its first skater.
                                             StartOfCategory = StartOfCategory.AddSeconds(
-                                                (WarmupTime.Hour * 24 * 60)
+                                                (WarmupTime.Hour * 60 * 60)
                                                 + (WarmupTime.Minute * 60)
                                                 + WarmupTime.Second + 30);
 
@@ -502,13 +504,13 @@ ORDER BY START_NO, CLUBNAME, LASTNAME, FIRSTNAME";
                                             // Program time gets a 30 second margin, and judging
                                             // time is added after it without one.
                                             EndOfParticipant = EndOfParticipant.AddSeconds(
-                                                 (ProgramTime.Hour * 24 * 60)
+                                                 (ProgramTime.Hour * 60 * 60)
                                                 + (ProgramTime.Minute * 60)
                                                 + ProgramTime.Second
                                                 + 30);
 
                                             EndOfParticipant = EndOfParticipant.AddSeconds(
-                                                (JudgingTime.Hour * 24 * 60)
+                                                (JudgingTime.Hour * 60 * 60)
                                                 + (JudgingTime.Minute * 60)
                                                 + JudgingTime.Second);
                                         }

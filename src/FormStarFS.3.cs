@@ -228,11 +228,9 @@ namespace StarFS
                             }
 
                             // Klasser och deltagare
-                            var memberList = doc.DocumentElement.GetElementsByTagName("Team");
-                            if (memberList.Count == 0)
-                            {
-                                memberList = doc.DocumentElement.GetElementsByTagName("Person");
-                            }
+                            // Team and single skater entries, in file order. A Person inside
+                            // a Team has no Class two levels up and is skipped below.
+                            var memberList = doc.DocumentElement.SelectNodes("//*[local-name()='Team' or local-name()='Person']");
 
                             foreach (XmlNode node in memberList)
                             {

@@ -334,6 +334,7 @@ namespace StarFS
                                 if (r7 != "0") resurfaceAfterGroup += $";{r7}";
                                 if (r8 != "0") resurfaceAfterGroup += $";{r8}";
                                 if (r9 != "0") resurfaceAfterGroup += $";{r9}";
+                                resurfaceAfterGroup = resurfaceAfterGroup.TrimStart(';');
 
                                 // Each segment overwrites the same class row, so when a class has
                                 // several segments the last segment's times remain.

@@ -25,7 +25,7 @@ namespace StarFS {
             cmd.CommandText = @"SELECT CATEGORY_NAME, COUNT(*) AS AntalAnmälda, BD.MAX_PARTICIPANTS
 FROM PARTICIPANT P
 INNER JOIN BASEDATA BD ON BD.CATEGORY_ID = P.CATEGORY_ID
-GROUP BY CATEGORY_NAME
+GROUP BY BD.CATEGORY_ID
 HAVING COUNT(*) > BD.MAX_PARTICIPANTS";
 
             using (SQLiteDataReader reader = cmd.ExecuteReader()) {

@@ -367,8 +367,8 @@ namespace StarFS
                                     }
                                     // WITHDRAWN > 0 is shown struck through and a negative value
                                     // is shown as an anonymous slot, with start number and times
-                                    // but no name. A negative value clears the flag, so a class
-                                    // ending in such slots gets no warm-up page.
+                                    // but no name. Such a slot leaves the flag as it is, so a class
+                                    // of only such slots gets no warm-up page.
                                     if (withdrn > 0)
                                     {
                                         WarmupGroups = true;
@@ -381,7 +381,6 @@ namespace StarFS
                                     }
                                     else if (withdrn < 0)
                                     {
-                                        WarmupGroups = false;
                                         sw.WriteLine("\t\t\t\t<tr>");
                                         sw.WriteLine("\t\t\t\t\t<td class='tid'>" + start.ToString("HH:mm:ss") + "-" + end.ToString("HH:mm:ss") + "</td>");
                                         sw.WriteLine("\t\t\t\t\t<td class='startnr'>" + startnr.ToString() + "</td>");

@@ -77,7 +77,7 @@ namespace StarFS
                                 {
                                     int categoryId = Convert.ToInt32(drCat["CATEGORY_ID"]);
                                     string categoryName = string.Empty;
-                                    discipline = string.Empty;
+                                    string categoryDiscipline = string.Empty;
                                     string protocol = string.Empty;
                                     ds.Tables["BASEDATA"].DefaultView.RowFilter = "CATEGORY_ID=" + categoryId.ToString();
                                     // With several BASEDATA rows for a category, the last one
@@ -86,7 +86,7 @@ namespace StarFS
                                     foreach (DataRow drBase in ds.Tables["BASEDATA"].DefaultView.ToTable().Rows)
                                     {
                                         categoryName = XMLString(drBase["CATEGORY_NAME"].ToString());
-                                        discipline = XMLString(drBase["DISCIPLINE"].ToString());
+                                        categoryDiscipline = XMLString(drBase["DISCIPLINE"].ToString());
                                         protocol = drBase["PROTOCOL"].ToString();
                                     }
                                     // Only protocol "5" categories are reported to IndTA. Other
@@ -94,6 +94,7 @@ namespace StarFS
                                     if (protocol == "5")
                                     {
                                         scoreFound = true;
+                                        discipline = categoryDiscipline;
                                         xmlFile.WriteLine("\t\t<ClassDiscipline>");
                                         xmlFile.WriteLine("\t\t\t<Class>" + categoryName + "</Class>");
                                         xmlFile.WriteLine("\t\t\t<Discipline>" + discipline + "</Discipline>");
@@ -145,8 +146,8 @@ namespace StarFS
                                     indtaCompId = drComp["INDTA_ID"].ToString().Replace("tavling/", ""); // remove "tavling/" from Id
                                     string c = XMLString(drComp["COMPETITION_NAME"].ToString());
                                     string dat = Convert.ToDateTime(drComp["DATE_FROM"]).ToString("yyyy-MM-dd");
-                                    // discipline comes from the last category processed, not
-                                    // necessarily a protocol "5" one.
+                                    // discipline comes from the last protocol "5" category
+                                    // exported.
                                     string fileName = string.Format("{0}\\{1}", folder, makeValidFileName($"{discipline}_{c}_Resultat_{indtaCompId}_{dat}.xml"));
                                     // Only the last file name is kept for the message.
                                     s = fileName + "\n";
@@ -259,9 +260,9 @@ namespace StarFS
                 }
                 webVersionString = year.ToString() + ".0.0000.0000";
             }
-            // Plain string comparison, not numeric: it is only correct while both strings keep the
-            // same layout, with a four-digit year first and single-digit parts after it.
-            uppdateringFinnsToolStripMenuItem.Visible = starFSVersionString.CompareTo(webVersionString) < 0;
+            // Compared part by part as numbers, so build 12 is newer than build 9. A web text that is
+            // no version shows no update.
+            uppdateringFinnsToolStripMenuItem.Visible = Version.TryParse(webVersionString, out Version webVersion) && new Version(starFSVersionString) < webVersion;
             // The first four characters are the season year. A local year below the web year means
             // this build is for an earlier season, which gets a stronger warning than a newer
             // build within the same season.
@@ -556,7 +557,7 @@ namespace StarFS
             Logger.Info("Stryk deltagare {StartNr} {Namn}", item.Text, item.SubItems[1].Text);
             // Withdrawal also erases the judging data, so reinstating the skater later does not
             // bring the scores back.
-            var cmd = new SQLiteCommand("UPDATE PARTICIPANT SET WITHDRAWN=1, ELEMENTSCORE=NULL, PRESENTATIONSCORE=NULL, COMMENT=NULL, GOOD=NULL, PRACTICE=NULL WHERE PARTICIPANT_ID=$Id", con);
+            using var cmd = new SQLiteCommand("UPDATE PARTICIPANT SET WITHDRAWN=1, ELEMENTSCORE=NULL, PRESENTATIONSCORE=NULL, COMMENT=NULL, GOOD=NULL, PRACTICE=NULL WHERE PARTICIPANT_ID=$Id", con);
             // The list item's Tag holds the participant id.
             cmd.Parameters.AddWithValue("$Id", (int)item.Tag);
             int response = cmd.ExecuteNonQuery();
@@ -571,7 +572,7 @@ namespace StarFS
             ListViewItem item = listViewParticipants.SelectedItems[0];
             Logger.Info("Ta bort strykning på deltagare {StartNr} {Namn}", item.Text, item.SubItems[1].Text);
             // Only the withdrawn flag is cleared. The skater comes back unjudged.
-            var cmd = new SQLiteCommand("UPDATE PARTICIPANT SET WITHDRAWN=NULL WHERE PARTICIPANT_ID=$Id", con);
+            using var cmd = new SQLiteCommand("UPDATE PARTICIPANT SET WITHDRAWN=NULL WHERE PARTICIPANT_ID=$Id", con);
             cmd.Parameters.AddWithValue("$Id", (int)item.Tag);
             int response = cmd.ExecuteNonQuery();
             Logger.Debug("Sparat i databas. {AntalPoster} poster uppdaterad", response);
@@ -659,9 +660,9 @@ namespace StarFS
 
         private void DiplomToolStripMenuItem_DropDownOpening(object sender, EventArgs e)
         {
-            // Only real categories, with a positive id, can print diplomas. The placeholder's -2
-            // disables this menu item.
-            diplomAktuellKlassToolStripMenuItem.Enabled = (comboBoxCategory.SelectedItem as CategoryComboItem).CategoryId > 0; // Enable/disable menu for category
+            // Only real categories, with a positive id, can print diplomas. The placeholder's -2,
+            // or no selection, disables this menu item.
+            diplomAktuellKlassToolStripMenuItem.Enabled = (comboBoxCategory.SelectedItem as CategoryComboItem)?.CategoryId > 0; // Enable/disable menu for category
         }
         #endregion
     }

@@ -23,10 +23,10 @@ namespace StarFS
             DataSet dsStarFS = LoadDataForReports(con);
 
             // Ladda och skapa utskrift Diplom med datakälla från ovan och parametrar från dialogen
-            if (dsStarFS.Tables.Count > 0)
+            if (dsStarFS.Tables.Count > 0 && comboBoxCategory.SelectedItem is CategoryComboItem category)
             {
-                // This is only reached when LoadDataForReports returned tables. With an empty
-                // DataSet nothing is shown and no message is given.
+                // This is only reached when LoadDataForReports returned tables and a class is
+                // selected. Otherwise nothing is shown and no message is given.
                 FormPrintPreview f = new FormPrintPreview();
                 crDiplom rpt = new crDiplom();
                 rpt.Database.Tables["PRESENTATION"].SetDataSource(dsStarFS.Tables["PRESENTATION"]);
@@ -42,9 +42,7 @@ namespace StarFS
                 // and the viewer need not ask for it.
                 rpt.ParameterFields["ParticipantId"].CurrentValues.IsNoValue = true;
                 rpt.ParameterFields["ParticipantId"].HasCurrentValue = true;
-                // This needs a selected class. With none selected the cast gives null and this
-                // line throws.
-                rpt.SetParameterValue("CategoryId", (comboBoxCategory.SelectedItem as CategoryComboItem).CategoryId);
+                rpt.SetParameterValue("CategoryId", category.CategoryId);
                 f.SetReport(rpt, rpt.SummaryInfo.ReportTitle);
                 f.Show();
             } 
@@ -82,13 +80,13 @@ namespace StarFS
         }
 
         /// <summary>
-        /// Printing the current class is offered only when the selected class uses protocol 5. With
-        /// no class selected this throws.
+        /// Printing the current class is offered only when the selected class uses protocol 5, and
+        /// not when no class is selected.
         /// </summary>
         private void ResultatToolStripMenuItem_DropDownOpened(object sender, EventArgs e)
         {
             // Om inte SM/cup så visa inte utskriftsvalet AKTUELL KLASS
-            resultatAktuellKlassToolStripMenuItem.Enabled = (comboBoxCategory.SelectedItem as CategoryComboItem).Protocol == 5;
+            resultatAktuellKlassToolStripMenuItem.Enabled = (comboBoxCategory.SelectedItem as CategoryComboItem)?.Protocol == 5;
 
         }
 
@@ -108,7 +106,7 @@ namespace StarFS
             DataSet dsStarFS = LoadDataForReports(con);
 
             // Ladda och skapa utskrift Resultatlista med datakälla från ovan och parametrar från dialogen
-            if (dsStarFS.Tables.Count > 0)
+            if (dsStarFS.Tables.Count > 0 && comboBoxCategory.SelectedItem is CategoryComboItem category)
             {
                 FormPrintPreview f = new FormPrintPreview();
                 crResultatlista rpt = new crResultatlista();
@@ -117,7 +115,7 @@ namespace StarFS
                 rpt.Database.Tables["COMPETITION"].SetDataSource(dsStarFS.Tables["COMPETITION"]);
                 rpt.Database.Tables["CATEGORY"].SetDataSource(dsStarFS.Tables["CATEGORY"]);
                 rpt.Database.Tables["PARTICIPANT"].SetDataSource(dsStarFS.Tables["PARTICIPANT"]);
-                rpt.SetParameterValue("CategoryId", (comboBoxCategory.SelectedItem as CategoryComboItem).CategoryId);
+                rpt.SetParameterValue("CategoryId", category.CategoryId);
                 f.SetReport(rpt, rpt.SummaryInfo.ReportTitle);
                 f.Show();
             }

@@ -560,14 +560,14 @@ namespace StarFS
             {
                 DateTime CategoryEndTime = startTime;
                 //Antag varje program tar 30 sekunder -> (pt * 60 + ps + 30)
-                CategoryEndTime = CategoryEndTime.AddSeconds((warmupTime.Hour * 24 * 60 + warmupTime.Minute * 60 + warmupTime.Second + 30) * nrOfWarmupGroups);
+                CategoryEndTime = CategoryEndTime.AddSeconds((warmupTime.Hour * 60 * 60 + warmupTime.Minute * 60 + warmupTime.Second + 30) * nrOfWarmupGroups);
                 // Each program gets the same 30-second allowance as each warm-up group, on top of
                 // its set length.
-                CategoryEndTime = CategoryEndTime.AddSeconds((programTime.Hour * 24 * 60 + programTime.Minute * 60 + programTime.Second + 30) * nrOfParticipants);
-                CategoryEndTime = CategoryEndTime.AddSeconds((judgeTime.Hour * 24 * 60 + judgeTime.Minute * 60 + judgeTime.Second) * nrOfParticipants);
+                CategoryEndTime = CategoryEndTime.AddSeconds((programTime.Hour * 60 * 60 + programTime.Minute * 60 + programTime.Second + 30) * nrOfParticipants);
+                CategoryEndTime = CategoryEndTime.AddSeconds((judgeTime.Hour * 60 * 60 + judgeTime.Minute * 60 + judgeTime.Second) * nrOfParticipants);
                 // Only the number of entries in resurfaceAfterGroups counts here, not their
                 // values, so an empty array adds no resurface time.
-                CategoryEndTime = CategoryEndTime.AddSeconds((resurfaceTime.Hour * 24 * 60 + resurfaceTime.Minute * 60 + resurfaceTime.Second) * resurfaceAfterGroups.Count());
+                CategoryEndTime = CategoryEndTime.AddSeconds((resurfaceTime.Hour * 60 * 60 + resurfaceTime.Minute * 60 + resurfaceTime.Second) * resurfaceAfterGroups.Count());
                 return CategoryEndTime;
             }
             else

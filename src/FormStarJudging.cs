@@ -263,10 +263,10 @@ namespace StarFS
 			tbClub.Text = index.SubItems[2].Text;
 
 			Logger.Trace("Ladda ev tidigare bedömning {DeltagarId}", index.Tag);
-			var c = new SQLiteCommand("SELECT ELEMENTSCORE, PRESENTATIONSCORE, COMMENT, GOOD, PRACTICE\n" +
+			using var c = new SQLiteCommand("SELECT ELEMENTSCORE, PRESENTATIONSCORE, COMMENT, GOOD, PRACTICE\n" +
 				"FROM PARTICIPANT WHERE PARTICIPANT_ID=$Id", con);
 			c.Parameters.AddWithValue("$Id", index.Tag);
-			SQLiteDataReader r = c.ExecuteReader();
+			using SQLiteDataReader r = c.ExecuteReader();
 
 			// At most one row is expected. With none, the screen stays as cleared above.
 			while(r.Read())
@@ -384,8 +384,9 @@ namespace StarFS
 				int nrOfPresentationPoints = 0;
 				string presentationPoints = string.Empty;
 				// Panels are ordered by name, so position in the stored string is the row number.
-				// This is ordinal string order: a tenth panel would sort right after panel 1.
-				var ControlList = gbPresentation.Controls.OfType<Panel>().OrderBy(p => p.Name);
+				// This is ordinal string order: a tenth panel would sort right after panel 1. Only
+				// the panels shown, one for each row of the discipline, are scored.
+				var ControlList = gbPresentation.Controls.OfType<Panel>().Where(p => p.Visible).OrderBy(p => p.Name);
 				foreach(var p in ControlList)
 				{
 					nrOfPresentationPoints++;
@@ -400,7 +401,7 @@ namespace StarFS
 
 				int nrOfElements = 0;
 				string elementPoints = string.Empty;
-				ControlList = gbElement.Controls.OfType<Panel>().OrderBy(p => p.Name);
+				ControlList = gbElement.Controls.OfType<Panel>().Where(p => p.Visible).OrderBy(p => p.Name);
 				foreach(var p in ControlList)
 				{
 					nrOfElements++;

@@ -127,7 +127,7 @@ INSERT INTO TEXT_PRACTICE VALUES
     ('Isdans', 5, 'Öva på djupare skär'),
     ('Isdans', 6, 'Öva på att böja knäna');
 
--- The judging form has six element rows and four presentation rows, and every row is scored.
+-- The judging form shows at most six element rows and four presentation rows; each row shown is scored.
 INSERT INTO ELEMENT VALUES
     ('Singel', 1, 'Hopp'),
     ('Singel', 2, 'Hoppkombination'),

@@ -17,6 +17,8 @@ namespace StarFS.Tests
             {
                 c.ImportWizard();
                 c.Execute("UPDATE PARTICIPANT SET ELEMENTSCORE='345543', PRESENTATIONSCORE='5454' WHERE INDTA_ID='4001'");
+                // Stjärna 2 ends in an anonymous slot, and still has its warm-up page.
+                c.Execute("UPDATE PARTICIPANT SET WITHDRAWN=-1 WHERE INDTA_ID='3002'");
                 Ui.Run(() => c.Form.Fire("LokalWebbsidaToolStripMenuItem_Click"));
                 string html = Path.Combine(c.Folder, "html");
                 Assert.Equal(new[] { "CAT002EN.HTM", "CAT004EN.HTM", "RES004.HTM", "SEG002.HTM", "SEG004.HTM", "index.htm" },

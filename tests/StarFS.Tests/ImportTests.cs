@@ -28,6 +28,24 @@ namespace StarFS.Tests
         }
 
         [Fact]
+        public void IndTAFileWithTeamsAndSkatersInClassesOfOneNameImportsThemAll()
+        {
+            using (var c = new Competition())
+            {
+                // Stjärna 1 Singel keeps its 3 skaters; Stjärna 1 Isdans gets 2 skaters and a team.
+                c.Execute("UPDATE BASEDATA SET MAX_PARTICIPANTS=3");
+                string file = Path.Combine(c.Folder, "lag.xml");
+                File.WriteAllText(file, File.ReadAllText(Competition.Data("anmalan.xml"))
+                    .Replace("<Class>Stjärna 3</Class>\n      <Discipline>Singel</Discipline>", "<Class>Stjärna 1</Class>\n      <Discipline>Isdans</Discipline>")
+                    .Replace("<Person><IdrottOnlineID>2002</IdrottOnlineID>", "<Team Id=\"lag/7\"><Name>Lag Sju</Name></Team><Person><IdrottOnlineID>2002</IdrottOnlineID>"));
+                c.ImportIndTA(file);
+                Assert.Contains("IndTA 2.0: Import slutförd", Ui.Messages);
+                Assert.Equal("1:Alva,1:Elsa,1:Greta,11:Ida,11:Klara,11:Lag Sju",
+                    c.Scalar("SELECT group_concat(CATEGORY_ID || ':' || FIRSTNAME) FROM (SELECT * FROM PARTICIPANT ORDER BY CATEGORY_ID, FIRSTNAME)"));
+            }
+        }
+
+        [Fact]
         public void IndTAFileOfAnotherCompetitionIsRefusedAndChangesNothing()
         {
             using (var c = new Competition())

@@ -58,6 +58,27 @@ namespace StarFS.Tests
         }
 
         [Fact]
+        public void ADisciplineWithFewerRowsIsSavedWithAScoreForEachRowShown()
+        {
+            using (var c = new Competition())
+            {
+                c.ImportWizard();
+                c.Execute("DELETE FROM ELEMENT WHERE ROW=6");
+                c.Execute("DELETE FROM PRESENTATION WHERE ROW=4");
+                Judge(c, "Stjärna 4", f =>
+                {
+                    Assert.False(f.Get<Panel>("panelElement6").Visible);
+                    f.Get<ListBox>("listBoxGood").SetSelected(1, true);
+                    f.Get<ListBox>("listBoxGood").SetSelected(2, true);
+                    f.Get<ListBox>("listBoxPractice").SetSelected(5, true);
+                    Score(f, "34554", "545", 5);
+                    f.Fire("BtnSpara_Click");
+                });
+                Assert.Equal("34554|545", c.Scalar("SELECT ELEMENTSCORE || '|' || PRESENTATIONSCORE FROM PARTICIPANT WHERE INDTA_ID='4001'"));
+            }
+        }
+
+        [Fact]
         public void SavingIsRefusedWithTooFewOrTooManyTextsOrAnUnscoredRow()
         {
             using (var c = new Competition())

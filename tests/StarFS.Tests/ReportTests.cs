@@ -63,6 +63,27 @@ namespace StarFS.Tests
         }
 
         [Fact]
+        public void CurrentClassDiplomaAndResultsAreOffWhenNoClassIsSelected()
+        {
+            using (var c = new Competition())
+            {
+                c.ImportWizard();
+                Ui.Run(() =>
+                {
+                    // As when the class chosen before an edit is gone: the program ignores what the restore throws.
+                    try { c.Classes.SelectedIndex = -1; } catch (NullReferenceException) { }
+                    c.Form.Fire("DiplomToolStripMenuItem_DropDownOpening");
+                    c.Form.Fire("ResultatToolStripMenuItem_DropDownOpened");
+                    Assert.False(c.Form.Get<ToolStripMenuItem>("diplomAktuellKlassToolStripMenuItem").Enabled);
+                    Assert.False(c.Form.Get<ToolStripMenuItem>("resultatAktuellKlassToolStripMenuItem").Enabled);
+                    c.Form.Fire("DiplomAktuellKlassToolStripMenuItem_Click");
+                    c.Form.Fire("ResultatAktuellKlassToolStripMenuItem_Click");
+                    Assert.Empty(Application.OpenForms.OfType<FormPrintPreview>());
+                });
+            }
+        }
+
+        [Fact]
         public void PrintAndNextPrintsTheJudgedSkatersDiplomaAndMovesOn()
         {
             using (var c = new Competition())
@@ -103,6 +124,8 @@ namespace StarFS.Tests
                 // A protocol 3 class stores no element scores, as the judging form saves them.
                 c.Execute("UPDATE PARTICIPANT SET ELEMENTSCORE='', PRESENTATIONSCORE='3213' WHERE INDTA_ID='3003'");
                 c.Execute("UPDATE PARTICIPANT SET ELEMENTSCORE='', PRESENTATIONSCORE='3333' WHERE INDTA_ID='3001'");
+                c.Execute("UPDATE CATEGORY SET WARMUP_GROUP_SIZE=1 WHERE CATEGORY_ID=4");
+                c.Execute("INSERT INTO PARTICIPANT (PARTICIPANT_ID, CATEGORY_ID, START_NO, FIRSTNAME) VALUES (9, 4, 2, 'Ny')");
                 DataSet ds = FormStarFS.LoadDataForReports(c.Con);
                 DataRow category = ds.Tables["CATEGORY"].Select("CATEGORY_ID=2").Single();
                 Assert.Equal(2, category["NrOfWarmupGroups"]);
@@ -112,6 +135,8 @@ namespace StarFS.Tests
                         ((DateTime)p["EndTime"]).ToString("HH:mm:ss"), p["TotalScore"], p["Place"])).ToArray();
                 // Warm-up 4:00 and 30 s before number 1; 15:00 resurfacing and a new warm-up after group 1.
                 Assert.Equal(new[] { "1 1 09:04:30 09:07:00 9 2", "2 2 09:26:30 09:29:00 12 1", "3 2 09:29:00 09:31:30 0 9999" }, skaters);
+                // Stjärna 4's break after group 1 lasts until 10:30 on the class's day; then warm-up 5:00 and 30 s.
+                Assert.Equal(new DateTime(2026, 12, 20, 10, 35, 30), ds.Tables["PARTICIPANT"].Select("PARTICIPANT_ID=9").Single()["StartTime"]);
             }
         }
     }
